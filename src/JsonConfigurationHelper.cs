@@ -28,7 +28,7 @@ namespace Brivonor.ConfingModel
 				{
 					Path = fileName,
 					Optional = false,
-					ReloadOnChange = true
+					ReloadOnChange = false
 				})
 				.Build();
 

@@ -18,6 +18,12 @@ namespace Brivonor.ConfingModel.Tests
 			Assert.Equal(2048, config.AttachImagesize);
 			Assert.Equal("BrivonorDB", config.BrivonorDB.ConnName);
 			Assert.Equal("MySql", config.DhmDB.ConnType);
+
+			// Called once per request: a call that left a file watcher open would run out of them.
+			for (var i = 0; i < 200; i++)
+			{
+				Assert.Equal(2048, JsonConfigurationHelper.GetAppSettings<ManageConfig>("appsettings.json", "ManageConfig").AttachImagesize);
+			}
 		}
 
 		[Fact]
