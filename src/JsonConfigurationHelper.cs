@@ -22,7 +22,7 @@ namespace Brivonor.ConfingModel
 		{
 			// Files are looked up in the "json" folder under the program's base directory;
 			// Optional = false makes a missing file throw instead of yielding defaults.
-			var builder = new ConfigurationBuilder()
+			var config = new ConfigurationBuilder()
 				.SetBasePath(AppContext.BaseDirectory+"json/")
 				.Add(new Microsoft.Extensions.Configuration.Json.JsonConfigurationSource
 				{
@@ -36,7 +36,7 @@ namespace Brivonor.ConfingModel
 			// leaves T with default property values.
 			var services = new ServiceCollection()
 				.AddOptions()
-				.Configure<T>(builder.GetSection(key))
+				.Configure<T>(config.GetSection(key))
 				.BuildServiceProvider();
 
 			return services.GetService<Microsoft.Extensions.Options.IOptions<T>>().Value;
